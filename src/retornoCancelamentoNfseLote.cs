@@ -3,6 +3,7 @@
 namespace nfse_ret_can_d2ti {
     using System.Xml.Serialization;
     using nfsetipos;
+    using nfse_can_d2ti;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3062.0")]
     [System.SerializableAttribute()]
@@ -74,6 +75,33 @@ namespace nfse_ret_can_d2ti {
             }
             set {
                 this.chaveSegurancaField = value;
+            }
+        }
+    }
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.3062.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.ctaconsult.com/nfse")]
+    [System.Xml.Serialization.XmlRootAttribute("erro", Namespace="http://www.ctaconsult.com/nfse", IsNullable=false)]
+    public class erro {
+        
+        private string codigoField;
+        private string descricaoField;
+        public string codigo {
+            get {
+                return this.codigoField;
+            }
+            set {
+                this.codigoField = value;
+            }
+        }
+        public string descricao {
+            get {
+                return this.descricaoField;
+            }
+            set {
+                this.descricaoField = value;
             }
         }
     }

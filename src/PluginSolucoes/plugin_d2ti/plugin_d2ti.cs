@@ -6,7 +6,6 @@ using nfsecomum;
 using nfsetipos;
 using nfse_d2ti;
 using nfse_cab_d2ti;
-using nfse_retcons_d2ti;
 using Funcoes;
 using proxy_d2ti;
 using System.Security.Cryptography.X509Certificates;
@@ -819,6 +818,7 @@ namespace plugins
         //Gravar descricao do Retorno
         private void GravaRetornoConsultarLote(string resposta, string chave)
         {
+            Directory.CreateDirectory("lotes");
             StreamWriter wr1 = new StreamWriter(CaminhoLote(chave));
             wr1.WriteLine(resposta);
             wr1.Close();
@@ -1043,7 +1043,7 @@ namespace plugins
             }
         }
 
-        public nfse_d2ti.TUf RetornaItemUF(string sUf, ref string desc)
+        public nfsetipos.TUf RetornaItemUF(string sUf, ref string desc)
         {
             TUf itemUF = TUf.MA;
             switch (sUf.ToUpper())
@@ -1159,10 +1159,10 @@ namespace plugins
 
         public nfse_cab_d2ti.cabecalhoNfseLote criaCabecalho(string ambienteOrig)
         {
-            nfse_cab_d2ti.TAmb ambiente;
+            nfsetipos.TAmb ambiente;
 
-            if (ambienteOrig.Equals("h")) ambiente = nfse_cab_d2ti.TAmb.Item2;
-            else ambiente = nfse_cab_d2ti.TAmb.Item1;
+            if (ambienteOrig.Equals("h")) ambiente = nfsetipos.TAmb.Item2;
+            else ambiente = nfsetipos.TAmb.Item1;
 
             // Cabecalho do envio
             nfse_cab_d2ti.cabecalhoNfseLote cabe = new nfse_cab_d2ti.cabecalhoNfseLote();
@@ -1174,10 +1174,10 @@ namespace plugins
 
         public nfse_cab_can_d2ti.cabecalhoCancelamentoNfseLote criaCabecalhoCan(string ambienteOrig)
         {
-            nfse_cab_can_d2ti.TAmb ambiente;
+            nfsetipos.TAmb ambiente;
 
-            if (ambienteOrig.Equals("h")) ambiente = nfse_cab_can_d2ti.TAmb.Item2;
-            else ambiente = nfse_cab_can_d2ti.TAmb.Item1;
+            if (ambienteOrig.Equals("h")) ambiente = nfsetipos.TAmb.Item2;
+            else ambiente = nfsetipos.TAmb.Item1;
 
             // Cabecalho do envio
             nfse_cab_can_d2ti.cabecalhoCancelamentoNfseLote cabe = new nfse_cab_can_d2ti.cabecalhoCancelamentoNfseLote();
