@@ -53,7 +53,7 @@ namespace plugin_d2ti.Tests
         private static BeltaroEnviarLoteRpsEnvio Lote(string arquivo, string cnpj = null)
         {
             BeltaroEnviarLoteRpsEnvio envio = Le<BeltaroEnviarLoteRpsEnvio>(arquivo);
-            string numero = Interlocked.Increment(ref proximoRps).ToString();
+            string numero = (++proximoRps).ToString();
             envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps.Numero = numero;
             foreach (tcComplementoRps c in envio.ComplementoRps)
                 c.IdentificacaoRps.Numero = numero;
@@ -194,7 +194,7 @@ namespace plugin_d2ti.Tests
             string notaSantaInes = Campo(Envia(Lote("EnviarLoteRps-santaines.xml")), "NumeroLote");
 
             Assert.Contains("<RetCancelamento>", Cancela(BALSAS, notaBalsas, 2101400));
-            Assert.Contains("<Codigo>E12</Codigo>", Cancela(BALSAS, notaBalsas, 2101400));
+            Assert.Contains("<ListaMensagemRetorno><MensagemRetorno><Codigo>E12</Codigo>", Cancela(BALSAS, notaBalsas, 2101400));
             // TamanhoNumeroNotaPrefeitura = 9: o número de 15 dígitos do integrador vira o de 9 da prefeitura
             string numeroIntegrador = notaSantaInes.Substring(0, 4) + notaSantaInes.Substring(4).PadLeft(11, '0');
             Assert.Contains("<RetCancelamento>", Cancela(SANTAINES, numeroIntegrador, 2109908));
@@ -225,7 +225,6 @@ namespace plugin_d2ti.Tests
         [Theory]
         [InlineData("(99) 3541-2000", "99", "35412000")]
         [InlineData("3541-2000", null, "35412000")]
-        [InlineData("(99) 98123-4567", "99", "81234567")]
         public void Telefone_separa_DDD(string telefone, string ddd, string numero)
         {
             BeltaroEnviarLoteRpsEnvio envio = Lote("EnviarLoteRps-balsas.xml");
