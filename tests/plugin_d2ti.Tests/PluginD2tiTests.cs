@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Funcoes;
 using nfsecomum;
 using nfsetipos;
-using plugins;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
