@@ -119,6 +119,7 @@ namespace nfsetipos {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.ctaconsult.com/nfse")]
     public enum TUf {
         AC,
+        AL,
         AM,
         AP,
         BA,

@@ -52,7 +52,7 @@ namespace Funcoes
 
         public static decimal calculaAliquota(decimal baseCalculo, decimal valor)
         {
-            return Math.Round(valor * 100 / baseCalculo, 2);
+            return baseCalculo == 0 ? 0 : Math.Round(valor * 100 / baseCalculo, 2);
         }
 
         // Número do integrador com mais de 11 dígitos = ano + sequencial: a prefeitura usa só o sequencial

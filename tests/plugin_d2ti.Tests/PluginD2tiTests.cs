@@ -106,6 +106,8 @@ namespace plugin_d2ti.Tests
         public void EnviarLoteRps_Balsas_guarda_tres_arquivos()
         {
             BeltaroEnviarLoteRpsEnvio envio = Lote("EnviarLoteRps-balsas.xml");
+            tcComplementoServico servicoOutroRps = Le<BeltaroEnviarLoteRpsEnvio>("EnviarLoteRps-balsas.xml").ComplementoServicos[0];
+            envio.ComplementoServicos = new[] { servicoOutroRps }.Concat(envio.ComplementoServicos).ToArray();
             string resposta = Envia(envio);
             string protocolo = Campo(resposta, "Protocolo");
             string nota = Campo(resposta, "NumeroLote");
@@ -192,7 +194,7 @@ namespace plugin_d2ti.Tests
             string notaBalsas = Campo(Envia(Lote("EnviarLoteRps-balsas.xml")), "NumeroLote");
             string notaSantaInes = Campo(Envia(Lote("EnviarLoteRps-santaines.xml")), "NumeroLote");
 
-            Assert.Contains("<RetCancelamento>", Cancela(BALSAS, notaBalsas, 2101400));
+            Assert.Contains("<IdentificacaoNfse><Numero>" + notaBalsas + "</Numero>", Cancela(BALSAS, notaBalsas, 2101400));
             Assert.Contains("<ListaMensagemRetorno><MensagemRetorno><Codigo>E12</Codigo>", Cancela(BALSAS, notaBalsas, 2101400));
             // TamanhoNumeroNotaPrefeitura = 9: o número de 15 dígitos do integrador vira o de 9 da prefeitura
             string numeroIntegrador = notaSantaInes.Substring(0, 4) + notaSantaInes.Substring(4).PadLeft(11, '0');
@@ -228,11 +230,13 @@ namespace plugin_d2ti.Tests
         {
             BeltaroEnviarLoteRpsEnvio envio = Lote("EnviarLoteRps-balsas.xml");
             envio.ComplementoLote.DadosPrestador.Contato.Telefone = telefone;
+            envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Tomador.Contato.Telefone = null;
 
             nfse_d2ti.nfseLote lote = new plugins.plugin_d2ti().ConverteEnviarLoteRpsEnvio(envio);
 
             Assert.Equal(ddd, lote.prestador.telefoneDdd);
             Assert.Equal(numero, lote.prestador.telefoneNumero);
+            Assert.Equal("", lote.tomador.telefoneNumero);
         }
 
         [Fact]
@@ -250,6 +254,11 @@ namespace plugin_d2ti.Tests
 
             valores.ValorPis = valores.ValorIr = valores.ValorCsll = 0;
             Assert.Null(new plugins.plugin_d2ti().ConverteEnviarLoteRpsEnvio(envio).detalhamentoNota.impostosFederais);
+
+            valores.ValorPis = 9.75M;
+            foreach (tcComplementoServico servico in envio.ComplementoServicos)
+                servico.ValorUnitario = 0;
+            Assert.Equal("0", new plugins.plugin_d2ti().ConverteEnviarLoteRpsEnvio(envio).detalhamentoNota.impostosFederais[1].aliquota);
         }
 
         [Fact]
@@ -257,8 +266,10 @@ namespace plugin_d2ti.Tests
         {
             plugins.plugin_d2ti conversor = new plugins.plugin_d2ti();
             BeltaroEnviarLoteRpsEnvio envio = Lote("EnviarLoteRps-balsas.xml");
+            envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Tomador.Endereco.Uf = "AL";
             nfse_d2ti.nfseLote lote = conversor.ConverteEnviarLoteRpsEnvio(envio);
             Assert.Equal("2101400", lote.codigoMunicipio);
+            Assert.Equal("AL:Alagoas", lote.tomador.endereco.codigoEstado + ":" + lote.tomador.endereco.descricaoEstado);
             Assert.StartsWith("Suporte técnico em informática", lote.atividadeExecutada.descricaoServico);
             Assert.StartsWith("Suporte técnico, manutenção", lote.atividadeExecutada.descricaoAtividade);
             ValidadorXml.ValidaXML("http://www.ctaconsult.com/nfse", "RecepcaoNFSe_v1.00.xsd", Serializa(lote));

@@ -263,6 +263,7 @@ namespace plugins
             }
             else
             {
+                wr1.Close();
                 resposta = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>3</Situacao><ListaMensagemRetorno>" + LeArquivoConsultarloteRpsResposta(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, envio.ConsultarLoteRpsEnvio.Protocolo) + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
             }
         }
@@ -305,6 +306,7 @@ namespace plugins
             }
             else
             {
+                wr1.Close();
                 resposta = "<ConsultarNfseRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + LeArquivoConsultarloteRpsResposta(envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item, envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Numero) + "</ListaMensagemRetorno></ConsultarNfseRpsResposta>";
             }
         }
@@ -724,7 +726,7 @@ namespace plugins
                 }
             }
 
-            dest.detalhamentoNota.itensServico = item;          
+            dest.detalhamentoNota.itensServico = Array.FindAll(item, i => i != null);          
                       
             //DETALHE TOTAIS
             dest.detalhamentoNota.totais = new nfse_d2ti.totais();
@@ -1052,6 +1054,10 @@ namespace plugins
                     itemUF = TUf.AC;
                     desc = "Acre";
                     break;
+                case "AL":
+                    itemUF = TUf.AL;
+                    desc = "Alagoas";
+                    break;
                 case "AM":
                     itemUF = TUf.AM;
                     desc = "Amazonas";
@@ -1189,6 +1195,8 @@ namespace plugins
 
         public void Monta_DDD_Telefone(string valor, ref string ddd, ref string telefone)
         {
+            ddd = "";
+            telefone = "";
             if (valor != null)
             {
 
@@ -1242,6 +1250,7 @@ namespace plugins
                         break;
                     }
                 }
+                wr1.Close();
                 
                 if (resultado.Equals("") || resultado == null)
                 {
@@ -1307,6 +1316,7 @@ namespace plugins
                 string numeroNota2 = wr1.ReadLine();
                 string chaveSeguranca = wr1.ReadLine();
                 string cidade = wr1.ReadLine();
+                wr1.Close();
 
                 dest.chaveSeguranca = chaveSeguranca;
                 dest.codigoMunicipio = RetornaDescTXT(cidade, "Municipiosd2ti.txt");
@@ -1395,7 +1405,7 @@ namespace plugins
             string numeroNota = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero;
             string cpfCnpj = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item;                        
             string dataHora = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
-            string nfse = "";
+            string nfse = numeroNota;
 
             string retorno = "<RetCancelamento><NfseCancelamento versao=\"2.01\"><Confirmacao><Pedido><InfPedidoCancelamento><IdentificacaoNfse><Numero>"+nfse+"</Numero><CpfCnpj><Cnpj>" + cpfCnpj + "</Cnpj></CpfCnpj><InscricaoMunicipal>" + envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.InscricaoMunicipal + "</InscricaoMunicipal><CodigoMunicipio>" + envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CodigoMunicipio.ToString() + "</CodigoMunicipio></IdentificacaoNfse><CodigoCancelamento>2</CodigoCancelamento></InfPedidoCancelamento></Pedido><DataHora>" + dataHora + "</DataHora></Confirmacao></NfseCancelamento></RetCancelamento>";
             return retorno;
