@@ -16,7 +16,6 @@ using proxy_d2ti_can;
 using nfse_ret_can_d2ti;
 using System.Net.Security;
 using System.Globalization;
-using System.Security.Authentication;
 
 
 namespace plugins
@@ -29,8 +28,6 @@ namespace plugins
 
         //Código do Municipio Santa Ines - MA
         private const int codigoMunicipioSantaInesMA = 2109908;
-
-        private string protocolo;
 
         public void Versao(ref string versao)
         {
@@ -131,8 +128,6 @@ namespace plugins
             xmlret.XmlResolver = null;
             xmlret.LoadXml(ret);
 
-            String nota = "";
-
             //Valida se retorno Xml possui TAG NFSE, se sim a Nota foi efetivada, se não tratar o retorno de erro.
             XmlNodeList elem_chaveSeguranca = xmlret.GetElementsByTagName("chaveSeguranca", "*");
             if (elem_chaveSeguranca != null && elem_chaveSeguranca.Count > 0)
@@ -187,7 +182,7 @@ namespace plugins
             }
             else
             {
-                nota = "";
+                string nota = "";
                 XmlNodeList errosMensagem = xmlret.GetElementsByTagName("erro", "*");
                 Log.WriteLine("Lista erros : " + errosMensagem.Count + "|" + errosMensagem[0].InnerText);
 
@@ -418,8 +413,7 @@ namespace plugins
                 }
 
                 // Prepara o parametro Texto da SOAP Action
-                string soap;
-                soap = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:wsn=\"http://wsnfselote.ctaconsult.com.br/\">" +
+                string soap = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:wsn=\"http://wsnfselote.ctaconsult.com.br/\">" +
                 "<soapenv:Header/>" +
                 "<soapenv:Body>" +
                 "<wsn:executar>" +
@@ -516,7 +510,6 @@ namespace plugins
             tcDadosServico tcDadosServicoOrig = tcInfDPSOrig.Servico;
             tcDadosTomador tcDadosTomadorOrig = tcInfDPSOrig.Tomador;
             tcDadosPrestador tcDadosPrestadorOrig = orig.ComplementoLote.DadosPrestador;
-            tcComplementoLote tcComplementoLoteOrig = orig.ComplementoLote;
             tcComplementoRps[] tcComplementoRpsOrig = orig.ComplementoRps;
             dest.codigoMunicipio = RetornaDescTXT(orig.ComplementoLote.NomeMunicipioPrestador, "Municipiosd2ti.txt");
             
@@ -733,7 +726,6 @@ namespace plugins
             //Calcular ValorTotalDeducao
             decimal valortotalDeducao = Convert.ToDecimal((tcDadosServicoOrig.Valores.ValorDeducoes + tcDadosServicoOrig.Valores.DescontoCondicionado + tcDadosServicoOrig.Valores.DescontoIncondicionado).ToString("N2"));
             dest.detalhamentoNota.totais.valotTotalNota = Convert.ToDecimal((vTotalServicos - valortotalDeducao).ToString("N2"));
-            decimal valortotalServico = Convert.ToDecimal(vTotalServicos.ToString("N2"));
             dest.detalhamentoNota.totais.valorTotalServico = Convert.ToDecimal(vTotalServicos.ToString("N2"));
             dest.detalhamentoNota.totais.valorTotalDeducao = valortotalDeducao;
             dest.detalhamentoNota.totais.valorTotalISS = tcDadosServicoOrig.Valores.ValorIss;
@@ -1041,7 +1033,7 @@ namespace plugins
             {
                 Log.WriteLine("ERRO LeArquivoConsultarloteRpsResposta(): " + ex.ToString());
 
-                return leitura = "<ConsultarLoteRpsResposta><Situacao>3</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>99</Codigo><Mensagem>Arquivo " + chave + " não encontrado na pasta lotes!</Mensagem><Correcao></Correcao></MensagemRetorno></ListaMensagemRetorno></ConsultarLoteRpsResposta>";
+                return "<ConsultarLoteRpsResposta><Situacao>3</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>99</Codigo><Mensagem>Arquivo " + chave + " não encontrado na pasta lotes!</Mensagem><Correcao></Correcao></MensagemRetorno></ListaMensagemRetorno></ConsultarLoteRpsResposta>";
             }
         }
 
@@ -1241,8 +1233,7 @@ namespace plugins
 
                 while ((linha = wr1.ReadLine()) != null)
                 {
-                    string[] temp;                    
-                    temp = linha.Split('-');
+                    string[] temp = linha.Split('-');
 
                     if (temp[0].Equals(cod))
                     {
@@ -1341,12 +1332,12 @@ namespace plugins
                 XmlDocument xmlret = new XmlDocument();
                 xmlret.XmlResolver = null;
 
-                xmlret.LoadXml(orig.ToString());
+                xmlret.LoadXml(orig);
                 XmlNodeList elem_numeroNota = xmlret.GetElementsByTagName("numeroNota", "*");
                
                 if (elem_numeroNota != null && elem_numeroNota.Count > 0)
                 {
-                    resultado = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + MontaRetCancelamento(orig.ToString(), envio) + "</CancelarNfseResposta>";
+                    resultado = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + MontaRetCancelamento(orig, envio) + "</CancelarNfseResposta>";
                 }
                 else
                 {                    
@@ -1375,7 +1366,7 @@ namespace plugins
 
             if (url.ToLower().StartsWith("https"))
             {
-                req.ClientCertificates.Add((X509Certificate)certificado);
+                req.ClientCertificates.Add(certificado);
             }
 
             Log.WriteLine("URL teste" + url);
@@ -1405,9 +1396,8 @@ namespace plugins
             string numeroNota = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero;
             string cpfCnpj = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item;                        
             string dataHora = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
-            string nfse = numeroNota;
 
-            string retorno = "<RetCancelamento><NfseCancelamento versao=\"2.01\"><Confirmacao><Pedido><InfPedidoCancelamento><IdentificacaoNfse><Numero>"+nfse+"</Numero><CpfCnpj><Cnpj>" + cpfCnpj + "</Cnpj></CpfCnpj><InscricaoMunicipal>" + envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.InscricaoMunicipal + "</InscricaoMunicipal><CodigoMunicipio>" + envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CodigoMunicipio.ToString() + "</CodigoMunicipio></IdentificacaoNfse><CodigoCancelamento>2</CodigoCancelamento></InfPedidoCancelamento></Pedido><DataHora>" + dataHora + "</DataHora></Confirmacao></NfseCancelamento></RetCancelamento>";
+            string retorno = "<RetCancelamento><NfseCancelamento versao=\"2.01\"><Confirmacao><Pedido><InfPedidoCancelamento><IdentificacaoNfse><Numero>" + numeroNota + "</Numero><CpfCnpj><Cnpj>" + cpfCnpj + "</Cnpj></CpfCnpj><InscricaoMunicipal>" + envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.InscricaoMunicipal + "</InscricaoMunicipal><CodigoMunicipio>" + envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CodigoMunicipio.ToString() + "</CodigoMunicipio></IdentificacaoNfse><CodigoCancelamento>2</CodigoCancelamento></InfPedidoCancelamento></Pedido><DataHora>" + dataHora + "</DataHora></Confirmacao></NfseCancelamento></RetCancelamento>";
             return retorno;
         }
         #endregion
