@@ -182,7 +182,7 @@ namespace plugins
             }
             else
             {
-                string nota = "";
+                string mensagens = "";
                 XmlNodeList errosMensagem = xmlret.GetElementsByTagName("erro", "*");
                 Log.WriteLine("Lista erros : " + errosMensagem.Count + "|" + errosMensagem[0].InnerText);
 
@@ -201,13 +201,13 @@ namespace plugins
                             else if (nodeErro.LocalName.Equals("descricao"))
                                 mensagem = nodeErro.InnerText;
                         }
-                        nota += "<MensagemRetorno><Codigo>" + codigo + "</Codigo><Mensagem>" + mensagem + "</Mensagem></MensagemRetorno>";
+                        mensagens += "<MensagemRetorno><Codigo>" + codigo + "</Codigo><Mensagem>" + mensagem + "</Mensagem></MensagemRetorno>";
                     }
                 }
 
                 string numeroRps = envio.ComplementoRps[0].IdentificacaoRps.Numero;
-                resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + nota + "</ListaMensagemRetorno></EnviarLoteRpsResposta>";
-                GravaRetornoConsultarLote(nota, envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + "." + numeroRps);
+                resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + mensagens + "</ListaMensagemRetorno></EnviarLoteRpsResposta>";
+                GravaRetornoConsultarLote(mensagens, envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + "." + numeroRps);
             }            
         }
 
@@ -223,19 +223,19 @@ namespace plugins
             Log.WriteLine("plugin_d2ti BeltaroConsultarLoteRps " + VERSAO);
             string chave = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." + envio.ConsultarLoteRpsEnvio.Protocolo;
 
-            StreamReader wr1 = new StreamReader(CaminhoLote(chave));
+            StreamReader leitor = new StreamReader(CaminhoLote(chave));
 
-            string numeroRps = wr1.ReadLine();
+            string numeroRps = leitor.ReadLine();
 
             if (!numeroRps.Contains("MensagemRetorno"))
             {
-                string serieRps = wr1.ReadLine();
-                string tipoRps = wr1.ReadLine();
-                string dataRps = wr1.ReadLine();
-                string dataEmissao = wr1.ReadLine();
-                string numeroNota = wr1.ReadLine();
-                string chaveSeguranca = wr1.ReadLine();
-                wr1.Close();
+                string serieRps = leitor.ReadLine();
+                string tipoRps = leitor.ReadLine();
+                string dataRps = leitor.ReadLine();
+                string dataEmissao = leitor.ReadLine();
+                string numeroNota = leitor.ReadLine();
+                string chaveSeguranca = leitor.ReadLine();
+                leitor.Close();
 
                 resposta = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao>"
                 + "<ListaNfse>"
@@ -258,7 +258,7 @@ namespace plugins
             }
             else
             {
-                wr1.Close();
+                leitor.Close();
                 resposta = "<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>3</Situacao><ListaMensagemRetorno>" + LeArquivoConsultarloteRpsResposta(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, envio.ConsultarLoteRpsEnvio.Protocolo) + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
             }
         }
@@ -267,19 +267,19 @@ namespace plugins
         {
             string chave = envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item + "." + envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Numero;
 
-            StreamReader wr1 = new StreamReader(CaminhoLote(chave));
+            StreamReader leitor = new StreamReader(CaminhoLote(chave));
 
-            string numeroRps = wr1.ReadLine();
+            string numeroRps = leitor.ReadLine();
 
             if (!numeroRps.Contains("MensagemRetorno"))
             {
-                string serieRps = wr1.ReadLine();
-                string tipoRps = wr1.ReadLine();
-                string dataRps = wr1.ReadLine();
-                string dataEmissao = wr1.ReadLine();
-                string numeroNota = wr1.ReadLine();
-                string chaveSeguranca = wr1.ReadLine();
-                wr1.Close();
+                string serieRps = leitor.ReadLine();
+                string tipoRps = leitor.ReadLine();
+                string dataRps = leitor.ReadLine();
+                string dataEmissao = leitor.ReadLine();
+                string numeroNota = leitor.ReadLine();
+                string chaveSeguranca = leitor.ReadLine();
+                leitor.Close();
 
                 resposta = "<ConsultarNfseRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">"
                 + "<CompNfse>"
@@ -301,7 +301,7 @@ namespace plugins
             }
             else
             {
-                wr1.Close();
+                leitor.Close();
                 resposta = "<ConsultarNfseRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + LeArquivoConsultarloteRpsResposta(envio.ConsultarNfseRpsEnvio.Prestador.CpfCnpj.Item, envio.ConsultarNfseRpsEnvio.IdentificacaoRps.Numero) + "</ListaMensagemRetorno></ConsultarNfseRpsResposta>";
             }
         }
@@ -326,16 +326,16 @@ namespace plugins
 
             try
             {
-                StreamReader wr1 = new StreamReader(CaminhoLote(protocolo));
+                StreamReader leitor = new StreamReader(CaminhoLote(protocolo));
 
-                string numeroRps = wr1.ReadLine();
-                string serieRps = wr1.ReadLine();
-                string tipoRps = wr1.ReadLine();
-                string dataRps = wr1.ReadLine();
-                string dataEmissao = wr1.ReadLine();
-                string numeroNota = wr1.ReadLine();
-                string chaveSeguranca = wr1.ReadLine();
-                wr1.Close();
+                string numeroRps = leitor.ReadLine();
+                string serieRps = leitor.ReadLine();
+                string tipoRps = leitor.ReadLine();
+                string dataRps = leitor.ReadLine();
+                string dataEmissao = leitor.ReadLine();
+                string numeroNota = leitor.ReadLine();
+                string chaveSeguranca = leitor.ReadLine();
+                leitor.Close();
 
                 resposta = "<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">"
                     + "<ListaNfse>"
@@ -522,7 +522,7 @@ namespace plugins
                    
             dest.dtEmissao = dataDest;
 
-            string desc1 = "";
+            string descricaoEstado = "";
             string ddd = "";
             string telefone = "";
 
@@ -553,8 +553,8 @@ namespace plugins
             dest.prestador.endereco.cep = tcDadosPrestadorOrig.Endereco.Cep;
             dest.prestador.endereco.codigoMunipio = RetornaDescTXT(orig.ComplementoLote.NomeMunicipioPrestador, "Municipiosd2ti.txt");
             dest.prestador.endereco.descricaoMunicipio = orig.ComplementoLote.NomeMunicipioPrestador;
-            dest.prestador.endereco.codigoEstado = RetornaItemUF(tcDadosPrestadorOrig.Endereco.Uf, ref desc1);
-            dest.prestador.endereco.descricaoEstado = desc1;
+            dest.prestador.endereco.codigoEstado = RetornaItemUF(tcDadosPrestadorOrig.Endereco.Uf, ref descricaoEstado);
+            dest.prestador.endereco.descricaoEstado = descricaoEstado;
             dest.prestador.email = tcDadosPrestadorOrig.Contato.Email != null && !tcDadosPrestadorOrig.Contato.Email.Equals("") ? tcDadosPrestadorOrig.Contato.Email : "   ";
             
             Monta_DDD_Telefone(tcDadosPrestadorOrig.Contato.Telefone, ref ddd, ref telefone);
@@ -607,8 +607,8 @@ namespace plugins
                 }
                 dest.tomador.endereco.codigoMunipio = RetornaDescTXT(nomeMunicipioTomador, "Municipiosd2ti.txt");
                 dest.tomador.endereco.descricaoMunicipio = nomeMunicipioTomador;
-                dest.tomador.endereco.codigoEstado = RetornaItemUF(tcDadosTomadorOrig.Endereco.Uf, ref desc1);
-                dest.tomador.endereco.descricaoEstado = desc1;
+                dest.tomador.endereco.codigoEstado = RetornaItemUF(tcDadosTomadorOrig.Endereco.Uf, ref descricaoEstado);
+                dest.tomador.endereco.descricaoEstado = descricaoEstado;
 
             }
 
@@ -624,8 +624,8 @@ namespace plugins
             dest.atividadeExecutada.descricaoAtividade = RetornaDescTXT(dest.atividadeExecutada.codigoAtividade, "CodAtividaded2ti.txt");
                         
             dest.atividadeExecutada.localPrestacao = new localPrestacao();
-            dest.atividadeExecutada.localPrestacao.codigoEstado = RetornaItemUF(tcDadosPrestadorOrig.Endereco.Uf, ref desc1);
-            dest.atividadeExecutada.localPrestacao.descricaoEstado = desc1;
+            dest.atividadeExecutada.localPrestacao.codigoEstado = RetornaItemUF(tcDadosPrestadorOrig.Endereco.Uf, ref descricaoEstado);
+            dest.atividadeExecutada.localPrestacao.descricaoEstado = descricaoEstado;
             dest.atividadeExecutada.localPrestacao.codigoMunipio = RetornaDescTXT(orig.ComplementoLote.NomeMunicipioPrestador, "Municipiosd2ti.txt");
             dest.atividadeExecutada.localPrestacao.descricaoMunicipio = orig.ComplementoLote.NomeMunicipioPrestador;
 
@@ -744,61 +744,61 @@ namespace plugins
                 Log.WriteLine("dBaseCalc: " + _dBaseCalc);
                 for (int i = 1; i <= 5; i++)
                 {
-                    string valorSt = "";
-                    string valorPerc = "";
-                    decimal valorInt = 0;
+                    string descricaoImposto = "";
+                    string aliquota = "";
+                    decimal valorImposto = 0;
                     switch (i)
                     {
                         case 1:
                             if (tcDadosServicoOrig.Valores.ValorPis > 0)
                             {
-                                valorSt = "PIS";
-                                valorPerc = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorPis).ToString().Replace(",", ".");
-                                valorInt = tcDadosServicoOrig.Valores.ValorPis;
+                                descricaoImposto = "PIS";
+                                aliquota = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorPis).ToString().Replace(",", ".");
+                                valorImposto = tcDadosServicoOrig.Valores.ValorPis;
                             }
                             break;
                         case 2:
 
                             if (tcDadosServicoOrig.Valores.ValorCofins > 0)
                             {
-                                valorSt = "COFINS";
-                                valorPerc = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorCofins).ToString().Replace(",", ".");
-                                valorInt = tcDadosServicoOrig.Valores.ValorCofins;
+                                descricaoImposto = "COFINS";
+                                aliquota = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorCofins).ToString().Replace(",", ".");
+                                valorImposto = tcDadosServicoOrig.Valores.ValorCofins;
                             }
                             break;
                         case 3:
                             if (tcDadosServicoOrig.Valores.ValorInss > 0)
                             {
-                                valorSt = "INSS";
-                                valorPerc = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorInss).ToString().Replace(",", ".");
-                                valorInt = tcDadosServicoOrig.Valores.ValorInss;
+                                descricaoImposto = "INSS";
+                                aliquota = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorInss).ToString().Replace(",", ".");
+                                valorImposto = tcDadosServicoOrig.Valores.ValorInss;
                             }
                             break;
                         case 4:
                             if (tcDadosServicoOrig.Valores.ValorIr > 0)
                             {
-                                valorSt = "IR";
-                                valorPerc = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorIr).ToString().Replace(",", ".");
-                                valorInt = tcDadosServicoOrig.Valores.ValorIr;
+                                descricaoImposto = "IR";
+                                aliquota = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorIr).ToString().Replace(",", ".");
+                                valorImposto = tcDadosServicoOrig.Valores.ValorIr;
                             }
                             break;
                         case 5:
                             if (tcDadosServicoOrig.Valores.ValorCsll > 0)
                             {
-                                valorSt = "CSLL";
-                                valorPerc = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorCsll).ToString().Replace(",", ".");
-                                valorInt = tcDadosServicoOrig.Valores.ValorCsll;
+                                descricaoImposto = "CSLL";
+                                aliquota = FunGenericas.calculaAliquota(_dBaseCalc, tcDadosServicoOrig.Valores.ValorCsll).ToString().Replace(",", ".");
+                                valorImposto = tcDadosServicoOrig.Valores.ValorCsll;
                             }
                             break;
 
                     }
-                    if (valorInt > 0)
+                    if (valorImposto > 0)
                     {
                         dest.detalhamentoNota.impostosFederais[i] = new imposto();
                         dest.detalhamentoNota.impostosFederais[i].codigoImposto = i.ToString();
-                        dest.detalhamentoNota.impostosFederais[i].descricaoImposto = valorSt;//"PIS";
-                        dest.detalhamentoNota.impostosFederais[i].aliquota = valorPerc;// "25,00";
-                        dest.detalhamentoNota.impostosFederais[i].valorImposto = valorInt;// 25;
+                        dest.detalhamentoNota.impostosFederais[i].descricaoImposto = descricaoImposto;//"PIS";
+                        dest.detalhamentoNota.impostosFederais[i].aliquota = aliquota;// "25,00";
+                        dest.detalhamentoNota.impostosFederais[i].valorImposto = valorImposto;// 25;
                         dest.detalhamentoNota.impostosFederais[i].nItem = i.ToString();
                     }
                 }
@@ -1023,9 +1023,9 @@ namespace plugins
 
             try
             {
-                StreamReader wr1 = new StreamReader(CaminhoLote(chave));
-                leitura = wr1.ReadLine();
-                wr1.Close();
+                StreamReader leitor = new StreamReader(CaminhoLote(chave));
+                leitura = leitor.ReadLine();
+                leitor.Close();
 
                 return leitura;
             }
@@ -1227,11 +1227,11 @@ namespace plugins
 
             try
             {
-                StreamReader wr1 = new StreamReader(nomeArq); // arquivo inserido na mesma pasta do executável
+                StreamReader leitor = new StreamReader(nomeArq); // arquivo inserido na mesma pasta do executável
 
                 string linha = "";
 
-                while ((linha = wr1.ReadLine()) != null)
+                while ((linha = leitor.ReadLine()) != null)
                 {
                     string[] temp = linha.Split('-');
 
@@ -1241,7 +1241,7 @@ namespace plugins
                         break;
                     }
                 }
-                wr1.Close();
+                leitor.Close();
                 
                 if (resultado.Equals("") || resultado == null)
                 {
@@ -1297,22 +1297,22 @@ namespace plugins
                 }
                 Log.WriteLine("Chave: " + chave);
 
-                StreamReader wr1 = new StreamReader(CaminhoLote(chave));
+                StreamReader leitor = new StreamReader(CaminhoLote(chave));
 
-                string numeroRps = wr1.ReadLine();
-                string serieRps = wr1.ReadLine();
-                string tipoRps = wr1.ReadLine();
-                string dataRps = wr1.ReadLine();
-                string dataEmissao = wr1.ReadLine();
-                string numeroNota2 = wr1.ReadLine();
-                string chaveSeguranca = wr1.ReadLine();
-                string cidade = wr1.ReadLine();
-                wr1.Close();
+                string numeroRps = leitor.ReadLine();
+                string serieRps = leitor.ReadLine();
+                string tipoRps = leitor.ReadLine();
+                string dataRps = leitor.ReadLine();
+                string dataEmissao = leitor.ReadLine();
+                string numeroNotaLote = leitor.ReadLine();
+                string chaveSeguranca = leitor.ReadLine();
+                string cidade = leitor.ReadLine();
+                leitor.Close();
 
                 dest.chaveSeguranca = chaveSeguranca;
                 dest.codigoMunicipio = RetornaDescTXT(cidade, "Municipiosd2ti.txt");
                 dest.dtEmissao = dataEmissao;
-                dest.numeroNota = FunGenericas.retornaNumeroNfse(numeroNota2);
+                dest.numeroNota = FunGenericas.retornaNumeroNfse(numeroNotaLote);
                 Log.WriteLine("Numero nota: " + dest.numeroNota);
                 }
             catch(Exception ex)
