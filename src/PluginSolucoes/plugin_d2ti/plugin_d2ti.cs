@@ -311,22 +311,22 @@ namespace plugins
             Log.WriteLine("plugin_d2ti BeltaroConsultarNfse " + VERSAO);
 
             string numNota = "";
-            string protocolo;
+            string chave;
 
             if (envio.Ambiente == "h")
             {
                 numNota = envio.ConsultarNfseFaixaEnvio.Faixa.NumeroNfseInicial.Trim().Length > 11 ? envio.ConsultarNfseFaixaEnvio.Faixa.NumeroNfseInicial.Substring(4) : envio.ConsultarNfseFaixaEnvio.Faixa.NumeroNfseInicial;
-                protocolo = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item + "." + int.Parse(numNota).ToString();
+                chave = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item + "." + int.Parse(numNota).ToString();
             }
             else
             {
                 numNota = envio.ConsultarNfseFaixaEnvio.Faixa.NumeroNfseInicial;
-                protocolo = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item + "." + numNota;
+                chave = envio.ConsultarNfseFaixaEnvio.Prestador.CpfCnpj.Item + "." + numNota;
             }
 
             try
             {
-                StreamReader leitor = new StreamReader(CaminhoLote(protocolo));
+                StreamReader leitor = new StreamReader(CaminhoLote(chave));
 
                 string numeroRps = leitor.ReadLine();
                 string serieRps = leitor.ReadLine();
@@ -359,7 +359,7 @@ namespace plugins
             catch (Exception ex)
             {
                 Log.WriteLine("ERRO BeltaroConsultarNfse(): " + ex.ToString());
-                resposta = "<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>99</Codigo><Mensagem>Arquivo " + protocolo + " não encontrado na pasta lotes!</Mensagem></MensagemRetorno></ListaMensagemRetorno></ConsultarNfseFaixaResposta>";
+                resposta = "<ConsultarNfseFaixaResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>99</Codigo><Mensagem>Arquivo " + chave + " não encontrado na pasta lotes!</Mensagem></MensagemRetorno></ListaMensagemRetorno></ConsultarNfseFaixaResposta>";
             }
         }
 
